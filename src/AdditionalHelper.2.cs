@@ -150,5 +150,17 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 		/// <summary>マルチバイトコードの場合、文字数で制限を行う</summary>
 		Character
 	}
+
+	/// <summary>
+	/// Range errors of the text validators; each value is the number of the IDS_WARNING_ message
+	/// that reports it.
+	/// </summary>
+	public enum EnumStringValidationStatus
+	{
+		RANGE_STRING = 24,
+		RANGE_BILLINGID_STRING = 54,
+		RANGE_NUMERIC = 55,
+		RANGE_SECURETSIDS = 119
+	}
 	#endregion
 }

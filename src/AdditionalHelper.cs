@@ -1,9 +1,3 @@
-using Microsoft.Samples.Printing.PrinterExtension.DataTypes;
-using Microsoft.Samples.Printing.PrinterExtension.Helpers;
-using Microsoft.Samples.Printing.PrinterExtension.Printticket;
-using Microsoft.Samples.Printing.PrinterExtension.Package;
-using Microsoft.Samples.Printing.PrinterExtension.Printerproperties;
-using Microsoft.Samples.Printing.PrinterExtension.Resources;
 using System;
 using Microsoft.Samples.Printing.PrinterExtension.Properties;
 using PrinterExtensionLibrary.AdditionalHelper;

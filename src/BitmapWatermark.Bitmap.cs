@@ -6,7 +6,6 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 	using System.Linq;
 	using System.Collections.Generic;
 	using Microsoft.Samples.Printing.PrinterExtension;
-    using Microsoft.Samples.Printing.PrinterExtension.Exceptions;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;
 	#endregion Using Directives

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PrintExtensionLibrary.AddingConst;
 
 namespace PrinterExtensionLibrary.AdditionalHelper
 {    

@@ -7,7 +7,6 @@ namespace PrinterExtensionLibrary.AdditionalHelper
     public partial class ConstInfoMgr
     {
         List<ConstInfo> changeConstInfoList;
-        List<ConstInfo> dspConstInfoList;
         public ConstInfoMgr(PropertyBagHelper propHelper)
         {
             PropBagHelper = propHelper;

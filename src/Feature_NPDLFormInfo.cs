@@ -37,7 +37,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         {
             // The form info must also be reset, along with the base class's option and error
             // reset.
-            this.NPDLFormInfo.UpdateToDefault();
+            NPDLFormInfo.UpdateToDefault();
             this.Options.Clear();
             this.StringValue = value;
             this.ErrorMsg = null;

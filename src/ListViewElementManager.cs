@@ -1,5 +1,3 @@
-using Microsoft.Samples.Printing.PrinterExtension.Controls.EventArgs;
-using Microsoft.Samples.Printing.PrinterExtension.Controls.Resources;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,4 +1,3 @@
-using Microsoft.Samples.Printing.PrinterExtension.Base;
 using Microsoft.Samples.Printing.PrinterExtension.Types;
 using System.ComponentModel;
 

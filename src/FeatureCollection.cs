@@ -28,6 +28,8 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         private readonly Dictionary<string, string> appliedDspConstInfo = new Dictionary<string, string>();
         private bool isOpening;
         private bool isApplyingSolution;
+        private bool isApplyingDspConstInfo;
+        private bool isDspConstInfoStale;
 
         public FeatureCollection(IPrintSchemaTicket ticket, IPrintSchemaCapabilities capabilities, PrintHelperManager printHelperManager)
         {
@@ -250,6 +252,31 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         /// NotSelectable and the option lists add up.
         /// </summary>
         private void ApplyDspConstInfo()
+        {
+            // A change made while the states are handed out, by a helper that listens to them, is
+            // taken up by one more pass once this one ends.
+            if (isApplyingDspConstInfo)
+            {
+                isDspConstInfoStale = true;
+                return;
+            }
+            isApplyingDspConstInfo = true;
+            try
+            {
+                do
+                {
+                    isDspConstInfoStale = false;
+                    UpdateConstStates();
+                }
+                while (isDspConstInfoStale);
+            }
+            finally
+            {
+                isApplyingDspConstInfo = false;
+            }
+        }
+
+        private void UpdateConstStates()
         {
             Dictionary<string, DspConstInfo> dspConstInfos = new Dictionary<string, DspConstInfo>();
             foreach (ConstInfo info in constInfoMgr.DspConstInfoList.Where(x => IsGroupHit(x, 1, x.FeatureGroup1)))

@@ -33,11 +33,12 @@ namespace PrinterExtensionLibrary.Example
             new Nprint(features);
             new AnnotationHeaderFooter(features, bags, isAppOpen, false, Environment.UserName);
             new AnnotationSpecifyFont(features, bags).SetFontFromPropertyBag();
-            new BitmapWatermark(features, bags).SetBitmapOptionState();
+            BitmapWatermark bitmapWatermark = new BitmapWatermark(features, bags);
             new BillingIDPassword(features, bags);
             new AccountingUIDisplay(features, bags, false, isAppOpen);
             new SecurePrint(features, bags);
             new NPDLFormInfo(features);
+            ApplyHelperStates(bitmapWatermark);
 
             foreach (string arg in args.Where(x => !x.StartsWith("--") && x.Contains('=')))
             {
@@ -69,6 +70,7 @@ namespace PrinterExtensionLibrary.Example
                 {
                     Console.Error.WriteLine("The printer offers no " + name);
                 }
+                ApplyHelperStates(bitmapWatermark);
             }
 
             Console.WriteLine("Panels: " + string.Join(", ", panels.ListViewElementList.Where(x => x.Depth == 0 && x is ListViewElementTitle).Select(x => x.TitleName)));
@@ -84,6 +86,19 @@ namespace PrinterExtensionLibrary.Example
                     + (string.IsNullOrEmpty(error) ? "" : " " + error.Replace("\r", "").Replace("\n", " ")));
             }
             Console.WriteLine(e.Ticket.XmlNode);
+        }
+
+        // The dialog lays the helpers' own locks over the states that the rules give after a change.
+        private static void ApplyHelperStates(BitmapWatermark bitmapWatermark)
+        {
+            bitmapWatermark.SetBitmapOptionState();
+            Nprint.SettingNprintConstState();
+            AnnotationHeaderFooter.HeaderFooterSetting();
+            AccountingUIDisplay.SetAccountModeDisplay();
+            AccountingUIDisplay.SetAccountGroupDisplay();
+            BillingIDPassword.SetBillingPasswordDisplay_Admin();
+            BillingIDPassword.SetBillingPasswordDisplay_User();
+            SecurePrint.SecurePrintPasscodeDisplay();
         }
 
         // The header of an NPDL form file, laid out as FormInfo declares it.

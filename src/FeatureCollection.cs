@@ -9,7 +9,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 {
     /// <summary>
     /// The features of one print ticket by name. ConstInfoMgr's change rules and display rules are
-    /// applied to them when the settings open and after each change of a choice or value.
+    /// applied to them when the settings open and after each change of a choice.
     /// </summary>
     public class FeatureCollection : IEnumerable<Feature>
     {
@@ -20,16 +20,8 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         private readonly IPrintSchemaCapabilities capabilities;
         private readonly PropertyBagHelper propBagHelper;
         private readonly ConstInfoMgr constInfoMgr;
-
-        /// <summary>
-        /// What the display rules gave each feature last time; a feature whose result is unchanged
-        /// keeps the state that the helpers may have set since.
-        /// </summary>
-        private readonly Dictionary<string, string> appliedDspConstInfo = new Dictionary<string, string>();
         private bool isOpening;
         private bool isApplyingSolution;
-        private bool isApplyingDspConstInfo;
-        private bool isDspConstInfoStale;
 
         public FeatureCollection(IPrintSchemaTicket ticket, IPrintSchemaCapabilities capabilities, PrintHelperManager printHelperManager)
         {
@@ -201,11 +193,14 @@ namespace PrinterExtensionLibrary.AdditionalHelper
             }
         }
 
+        /// <summary>
+        /// The rules read and set only choices, so the numbers and texts that the helpers write do
+        /// not run them again over the states that the helpers have just set.
+        /// </summary>
         private void FeatureValueChanged(object sender, PropertyChangedEventArgs e)
         {
             // Values set by a Solution fire no further change rules.
-            if (isApplyingSolution ||
-                !(e.PropertyName == "SelectedOption" || e.PropertyName == "Value" || e.PropertyName == "StringValue"))
+            if (isApplyingSolution || e.PropertyName != "SelectedOption")
             {
                 return;
             }
@@ -253,31 +248,6 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         /// </summary>
         private void ApplyDspConstInfo()
         {
-            // A change made while the states are handed out, by a helper that listens to them, is
-            // taken up by one more pass once this one ends.
-            if (isApplyingDspConstInfo)
-            {
-                isDspConstInfoStale = true;
-                return;
-            }
-            isApplyingDspConstInfo = true;
-            try
-            {
-                do
-                {
-                    isDspConstInfoStale = false;
-                    UpdateConstStates();
-                }
-                while (isDspConstInfoStale);
-            }
-            finally
-            {
-                isApplyingDspConstInfo = false;
-            }
-        }
-
-        private void UpdateConstStates()
-        {
             Dictionary<string, DspConstInfo> dspConstInfos = new Dictionary<string, DspConstInfo>();
             foreach (ConstInfo info in constInfoMgr.DspConstInfoList.Where(x => IsGroupHit(x, 1, x.FeatureGroup1)))
             {
@@ -316,14 +286,6 @@ namespace PrinterExtensionLibrary.AdditionalHelper
             {
                 DspConstInfo dspConstInfo;
                 dspConstInfos.TryGetValue(feature.FeatureName, out dspConstInfo);
-                string applied = (dspConstInfo == null) ? "" : dspConstInfo.FeatureConstState + "|" +
-                    string.Join(",", dspConstInfo.InvalidOptions) + "|" + string.Join(",", dspConstInfo.NotSelectableOptions);
-                string previous;
-                if (appliedDspConstInfo.TryGetValue(feature.FeatureName, out previous) && previous == applied)
-                {
-                    continue;
-                }
-                appliedDspConstInfo[feature.FeatureName] = applied;
                 feature.UpdateConstState(capabilities, dspConstInfo);
             }
         }

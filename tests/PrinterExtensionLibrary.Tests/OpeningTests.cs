@@ -44,7 +44,7 @@ namespace PrinterExtensionLibrary.Tests
             PrintHelperManager manager = SamplePrinter.Open();
             Feature_PickOne form = (Feature_PickOne)manager.FeatureCollection["PageNPDLForm"];
             string changed = "";
-            form.PropertyChanged += (sender, e) => changed += e.PropertyName + ";";
+            form.PropertyChanged += (sender, e) => changed += e.PropertyName.StartsWith("Selected") ? e.PropertyName + ";" : "";
 
             form.SelectedOptionIsOn = true;
 

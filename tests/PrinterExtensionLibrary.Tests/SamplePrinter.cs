@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using Microsoft.Samples.Printing.PrinterExtension;
 using PrinterExtensionLibrary.AdditionalHelper;
@@ -15,6 +16,42 @@ namespace PrinterExtensionLibrary.Tests
     /// </summary>
     internal static class SamplePrinter
     {
+        /// <summary>
+        /// What the dialog answers when NPDLFormInfo asks for the paper compatibility.
+        /// </summary>
+        public static byte PaperCompatible = 0x10;
+
+        static SamplePrinter()
+        {
+            // The dialog answers these questions; here the files themselves answer them.
+            BitmapWatermark.CheckIsFileExist += (sender, e) => e.IsFileExist = File.Exists(e.FilePath);
+            NPDLFormInfo.ApplyCheckIsFileExist += (sender, e) => e.IsFileExist = File.Exists(e.FilePath);
+            NPDLFormInfo.ApplyGetFormInfo += (sender, e) => e.FormInfo = ReadFormInfo(e.FilePath);
+            NPDLFormInfo.ApplyGetPaperCompatible += (sender, e) => e.PaperCompatible = PaperCompatible;
+        }
+
+        public static FormInfo ReadFormInfo(string filePath)
+        {
+            byte[] header = File.ReadAllBytes(filePath);
+            Array.Resize(ref header, Marshal.SizeOf(typeof(FormInfo)));
+            GCHandle handle = GCHandle.Alloc(header, GCHandleType.Pinned);
+            try
+            {
+                return Marshal.PtrToStructure<FormInfo>(handle.AddrOfPinnedObject());
+            }
+            finally
+            {
+                handle.Free();
+            }
+        }
+
+        public static string TemporaryFile(string extension, byte[] content = null)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
+            File.WriteAllBytes(path, content ?? new byte[0]);
+            return path;
+        }
+
         public static PrinterExtensionEventArgs Args(string sourceApplication = null)
         {
             return PrinterExtensionEventArgs.Open(Path.Combine(AppContext.BaseDirectory, "SamplePrinter"), sourceApplication);

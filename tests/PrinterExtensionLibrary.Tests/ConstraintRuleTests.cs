@@ -136,7 +136,7 @@ namespace PrinterExtensionLibrary.Tests
             FeatureCollection features = SamplePrinter.Open().FeatureCollection;
             features["JobBooklet"].SetOption("ON");
             features["JobOutputPaperSize"].SetOption("JapanHagakiPostcard");
-            // Tray5 and ManualFeed, and the JobCenterMargin feature, are not offered.
+            // Tray5 and ManualFeed are not offered.
             Assert.Equal("Manual", ((Feature_PickOne)features["DocumentInputBin"]).SelectedOption.OptionName);
             Assert.Equal("OFF", ((Feature_PickOne)features["JobBooklet"]).SelectedOption.OptionName);
 

@@ -29,7 +29,7 @@ namespace PrinterExtensionLibrary.Tests
             Assert.IsType<Feature_ZoomValue>(features["JobScaleVertical"]);
             Assert.IsType<Feature_Numeric>(features["JobBitmapScale"]);
             Assert.IsType<Feature_String>(features["JobEmailAddress"]);
-            Assert.Null(features["JobCenterMargin"]);
+            Assert.Null(features["PageWaterMarks"]);
 
             Feature_PickOne mediaSize = (Feature_PickOne)features["PageMediaSize"];
             Assert.Equal("Media Size", mediaSize.DisplayName);

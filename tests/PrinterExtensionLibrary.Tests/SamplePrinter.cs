@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -21,6 +22,8 @@ namespace PrinterExtensionLibrary.Tests
         /// </summary>
         public static byte PaperCompatible = 0x10;
 
+        private static readonly List<string> temporaryFiles = new List<string>();
+
         static SamplePrinter()
         {
             // The dialog answers these questions; here the files themselves answer them.
@@ -28,6 +31,7 @@ namespace PrinterExtensionLibrary.Tests
             NPDLFormInfo.ApplyCheckIsFileExist += (sender, e) => e.IsFileExist = File.Exists(e.FilePath);
             NPDLFormInfo.ApplyGetFormInfo += (sender, e) => e.FormInfo = ReadFormInfo(e.FilePath);
             NPDLFormInfo.ApplyGetPaperCompatible += (sender, e) => e.PaperCompatible = PaperCompatible;
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => temporaryFiles.ForEach(File.Delete);
         }
 
         public static FormInfo ReadFormInfo(string filePath)
@@ -49,6 +53,7 @@ namespace PrinterExtensionLibrary.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + extension);
             File.WriteAllBytes(path, content ?? new byte[0]);
+            temporaryFiles.Add(path);
             return path;
         }
 

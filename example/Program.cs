@@ -23,6 +23,8 @@ namespace PrinterExtensionLibrary.Example
             FeatureCollection features = manager.FeatureCollection;
             PropertyBagHelper bags = manager.PropBagHelper;
             bool isAppOpen = Utilities.IsAppOpen(e.SourceApplication);
+            // --admin: the user is an administrator, as the dialog learns it from Windows.
+            bool isAdministrators = args.Contains("--admin");
 
             // The dialog: it answers the questions about files, and builds its helpers.
             NPDLFormInfo.ApplyCheckIsFileExist += (sender, a) => a.IsFileExist = File.Exists(a.FilePath);
@@ -31,11 +33,11 @@ namespace PrinterExtensionLibrary.Example
             NPDLFormInfo.ApplyGetPaperCompatible += (sender, a) => a.PaperCompatible = 0x10;
             ListViewElementManager panels = new ListViewElementManager(manager);
             new Nprint(features);
-            new AnnotationHeaderFooter(features, bags, isAppOpen, false, Environment.UserName);
+            new AnnotationHeaderFooter(features, bags, isAppOpen, isAdministrators, Environment.UserName);
             new AnnotationSpecifyFont(features, bags).SetFontFromPropertyBag();
             BitmapWatermark bitmapWatermark = new BitmapWatermark(features, bags);
             new BillingIDPassword(features, bags);
-            new AccountingUIDisplay(features, bags, false, isAppOpen);
+            new AccountingUIDisplay(features, bags, isAdministrators, isAppOpen);
             new SecurePrint(features, bags);
             new NPDLFormInfo(features);
             ApplyHelperStates(bitmapWatermark);
@@ -82,6 +84,10 @@ namespace PrinterExtensionLibrary.Example
                     : (text != null) ? text.StringValue : ((Feature_Numeric)feature).Value.ToString(CultureInfo.InvariantCulture);
                 string error = (text != null) ? text.ErrorMsg : (feature is NPrint_Feature) ? ((NPrint_Feature)feature).ErrorMsg : null;
                 string options = (pickOne == null) ? "" : string.Join("", pickOne.Options.Where(x => x.ConstState != ConstType.None).Select(x => " " + x.OptionName + ":" + x.ConstState));
+                if (pickOne != null && pickOne.ToggleConstState != ConstType.None)
+                {
+                    options += " toggle:" + pickOne.ToggleConstState;
+                }
                 Console.WriteLine(feature.FeatureName + " = " + value + " [" + feature.ConstState + options + "]"
                     + (string.IsNullOrEmpty(error) ? "" : " " + error.Replace("\r", "").Replace("\n", " ")));
             }

@@ -36,7 +36,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         {
             this._ticketFeature = ticketFeature;
             this._capabilitiesFeature = capabilitiesFeature;
-            this.DisplayName = capabilitiesFeature.DisplayName ?? capabilitiesFeature.Name;
+            this.DisplayName = capabilitiesFeature.DisplayName;
             this.options = capabilities.GetOptions(capabilitiesFeature)
                 .Select(x => new Option_PickOne(x, isStandardFeature, capabilitiesFeature.Name)).ToList();
 

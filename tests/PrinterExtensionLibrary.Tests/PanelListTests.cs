@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Xml.Linq;
 using Microsoft.Samples.Printing.PrinterExtension;
 using Microsoft.Samples.Printing.PrinterExtension.Properties;
 using Microsoft.Samples.Printing.PrinterExtension.Types;
@@ -90,6 +91,15 @@ namespace PrinterExtensionLibrary.Tests
             {
                 "PAPERINBOX/0", "-PAPERINBOX/0", "OUTPUTINBOX/0", "-OUTPUTINBOX/0", "GRAPHICSINBOX/0", "-GRAPHICSINBOX/0", "LAYOUTINBOX/0", "-LAYOUTINBOX/0"
             }, Rows(manager));
+
+            // Without a quality display name and with one colour, there is no Graphics panel.
+            XElement root = sample.Ticket.GetCapabilities().XmlNode.Root;
+            XElement quality = root.Elements().First(x => (string)x.Attribute("name") == "psk:PageOutputQuality");
+            quality.Elements().First(x => (string)x.Attribute("name") == "psk:DisplayName").Remove();
+            root.Elements().First(x => (string)x.Attribute("name") == "psk:PageOutputColor").Elements().Last().Remove();
+            manager = new ListViewElementManager(new PrintHelperManager(inbox));
+
+            Assert.Equal(new[] { "PAPERINBOX/0", "-PAPERINBOX/0", "OUTPUTINBOX/0", "-OUTPUTINBOX/0", "LAYOUTINBOX/0", "-LAYOUTINBOX/0" }, Rows(manager));
         }
 
         [Fact]

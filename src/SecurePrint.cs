@@ -255,16 +255,16 @@ using System.ComponentModel;
         }
 
         /// <summary>
-        /// Like the other checks, this one measures the Base64-decoded value; an empty name passes.
+        /// Unlike the other checks, this one does not Base64-decode the value, so it measures the
+        /// value exactly as stored.
         /// </summary>
         private bool isValidDocName(string value, uint RangeMax)
         {
-            string b = Utilities.Base64Decode(value);
-            if (b.Length > RangeMax)
+            if (value.Length > RangeMax)
             {
                 return false;
             }
-            foreach (var x in b)
+            foreach (var x in value)
             {
                 if (x <= 0x1f)
                 {

@@ -255,16 +255,16 @@ using System.ComponentModel;
         }
 
         /// <summary>
-        /// Unlike the other checks, this one does not Base64-decode the value, so it measures the
-        /// value exactly as stored.
+        /// Like the other checks, this one measures the Base64-decoded value; an empty name passes.
         /// </summary>
         private bool isValidDocName(string value, uint RangeMax)
         {
-            if (value.Length > RangeMax)
+            string b = Utilities.Base64Decode(value);
+            if (b.Length > RangeMax)
             {
                 return false;
             }
-            foreach (var x in value)
+            foreach (var x in b)
             {
                 if (x <= 0x1f)
                 {

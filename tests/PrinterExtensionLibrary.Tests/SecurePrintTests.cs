@@ -58,6 +58,12 @@ namespace PrinterExtensionLibrary.Tests
             passcode.StringValue = SamplePrinter.Base64("1234");
             Assert.Null(passcode.ErrorMsg);
 
+            // The document name is measured as it reads, not as the ticket keeps it.
+            Text("JobRetrieveDocName").StringValue = SamplePrinter.Base64("Quarterly Report");
+            features["JobType"].SetOption("SamplePrint");
+            Assert.Null(Text("JobRetrieveDocName").ErrorMsg);
+            features["JobType"].SetOption("SecurePrint");
+
             userID.StringValue = "";
             Assert.Equal(ConstType.NotSelectable, passcode.ConstState);
             Assert.Null(passcode.ErrorMsg);

@@ -53,7 +53,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
             AccountIDSelection = features["JobAccountIDSelection"] as Feature_PickOne;
             // Read from the queue property bag, not the user one; SetAccountModeDisplay does
             // nothing while this is an empty string.
-            SelectAccountingID = propertyBagHelper.GetValueByString(PropertyBagHelper.PROPERTYBAGTYPE.QUEUE, "Config:SelectAccountingID", PropertyBagHelper.DATATYPE.String);
+            SelectAccountingID = propertyBagHelper.GetQueuePropertyValueByString("Config:SelectAccountingID", PropertyBagHelper.DATATYPE.String);
 
             // Only a change to the ID selection re-evaluates whether the account mode can be
             // chosen; changes to other features do not.

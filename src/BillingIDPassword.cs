@@ -42,7 +42,7 @@ using System.ComponentModel;
             BillingIDPassword_User = features["JobBillingIDPassword_User"] as Feature_String;
             AccountMode = features["JobAccountMode"] as Feature_PickOne;
 
-            MinDigitPasscodeOption = propertyBagHelper.GetValueByString(PropertyBagHelper.PROPERTYBAGTYPE.QUEUE, "Config:MinDigitPasscode", PropertyBagHelper.DATATYPE.String);
+            MinDigitPasscodeOption = propertyBagHelper.GetQueuePropertyValueByString("Config:MinDigitPasscode", PropertyBagHelper.DATATYPE.String);
 
             if (MinDigitPasscodeOption == "" || BillingID_Admin == null || BillingID_User == null || BillingIDPassword_Admin == null || BillingIDPassword_User == null)
             {
@@ -131,12 +131,12 @@ using System.ComponentModel;
         }
 
         /// <summary>
-        /// The guard tests the admin features, not the user ones, so it does not check the user
-        /// pair for null.
+        /// Static entry point for refreshing the user pair from outside; it does nothing until
+        /// AccountMode has been found.
         /// </summary>
         public static void SetBillingPasswordDisplay_User()
         {
-            if ((AccountMode != null) && (BillingID_Admin != null) && (BillingIDPassword_Admin != null))
+            if ((AccountMode != null) && (BillingID_User != null) && (BillingIDPassword_User != null))
             {
                 SetBillingPasswordDisplayStatus(BillingID_User, BillingIDPassword_User);
                 SetErrorMessage(BillingID_User, BillingIDPassword_User);

@@ -33,7 +33,7 @@ using System.ComponentModel;
             JobType = features["JobType"] as Feature_PickOne;
             RetrieveDocType = features["JobRetrieveDocType"] as Feature_PickOne;
 
-            MinDigitPasscodeOption = propertyBagHelper.GetValueByString(PropertyBagHelper.PROPERTYBAGTYPE.QUEUE, "Config:MinDigitPasscode", PropertyBagHelper.DATATYPE.String);
+            MinDigitPasscodeOption = propertyBagHelper.GetQueuePropertyValueByString("Config:MinDigitPasscode", PropertyBagHelper.DATATYPE.String);
 
             // Returns false when the queue value is empty, leaving every handler unhooked and all
             // Need flags false.

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Xml.Linq;
 using Microsoft.Samples.Printing.PrinterExtension.Properties;
 using PrinterExtensionLibrary.AdditionalHelper;
 using Xunit;
@@ -33,6 +35,23 @@ namespace PrinterExtensionLibrary.Tests
             Assert.Equal(ConstType.NotSelectable, passcode.ConstState);
             Assert.Equal("", passcode.StringValue);
             Assert.Null(passcode.ErrorMsg);
+
+            // The queue's empty marker sets no minimum: the helper registers nothing.
+            features = Open("Administrator", "BillingID", "`0");
+            passcode = (Feature_String)features["JobBillingIDPassword_Admin"];
+            passcode.StringValue = SamplePrinter.Base64("1234");
+            ((Feature_String)features["JobBillingID_Admin"]).StringValue = SamplePrinter.Base64("1001");
+            ((Feature_String)features["JobBillingID_Admin"]).StringValue = "";
+            Assert.Equal(SamplePrinter.Base64("1234"), passcode.StringValue);
+
+            // A printer without the user's billing ID: refreshing the user pair leaves it alone.
+            XNamespace psf = "http://schemas.microsoft.com/windows/2003/08/printing/printschemaframework";
+            PrintHelperManager manager = SamplePrinter.Open(x => x.Ticket.GetCapabilities().XmlNode.Root.Elements(psf + "ParameterDef")
+                .First(e => (string)e.Attribute("name") == "ns0000:JobBillingID_User").Remove());
+            new BillingIDPassword(manager.FeatureCollection, manager.PropBagHelper);
+            ConstType userPasscodeState = manager.FeatureCollection["JobBillingIDPassword_User"].ConstState;
+            BillingIDPassword.SetBillingPasswordDisplay_User();
+            Assert.Equal(userPasscodeState, manager.FeatureCollection["JobBillingIDPassword_User"].ConstState);
         }
 
         [Fact]

@@ -185,9 +185,7 @@ using System.ComponentModel;
                 // "12a4" fails.
                 if (!isValidatin(Utilities.Base64Decode(solution_Feature.StringValue), minDigitPasscode, (uint)solution_Feature.RangeMax))
                 {
-                    // The message always names the admin passcode field, even when validating the
-                    // user pair.
-                    solution_Feature.ErrorMsg = string.Format(Resources.IDS_WARNING_55, BillingIDPassword_Admin.DisplayName, minDigitPasscode, solution_Feature.RangeMax);
+                    solution_Feature.ErrorMsg = string.Format(Resources.IDS_WARNING_55, solution_Feature.DisplayName, minDigitPasscode, solution_Feature.RangeMax);
                 }
                 else
                 {

@@ -185,7 +185,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 
 		private static bool isWatermarkOptionBitmap()
 		{
-			if (BitmapFilePath == null || Watermark.SelectedOption.OptionName != "Bitmap")
+			if (BitmapFilePath == null || Watermark == null || Watermark.SelectedOption.OptionName != "Bitmap")
 			{
 				return false;
 			}
@@ -288,7 +288,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 			}
 			Option_PickOne BitmapOption = Watermark.Options.Find(target=>target.SchemaOption.Name == "Bitmap");
 			BitmapOption.ConstState = ConstType.NotSelectable;
-			FeatureCollection.IsBitmapOptionGray = false;
+			FeatureCollection.IsBitmapOptionGray = true;
 		}
 
 		public void SetTemporaryToNull()

@@ -253,17 +253,20 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         }
 
         /// <summary>
-        /// Each target value is looked up by the form's hopper, paper size and orientation codes,
-        /// so these codes must be keys of the tables built in CreateDictionary.
+        /// Each target value is looked up by the form's hopper, paper size and orientation codes in
+        /// the tables built in CreateDictionary; a hopper or orientation code with no entry leaves
+        /// its feature at its current option. CheckPaperSize lets only paper sizes with an entry
+        /// through.
         /// </summary>
         private static void SetConst()
         {
             // Configure value of each options to because features may be locked if
             // related options are unavailable. Feature will be not lock unless value
             // of each option different the original value
+            string value;
             if (dInputBin != null)
             {
-                featureGroupWithConst[InputBin] = dInputBin[formInfo.dwHopper];
+                featureGroupWithConst[InputBin] = dInputBin.TryGetValue(formInfo.dwHopper, out value) ? value : InputBin.SelectedOption.OptionName;
             }
 
             if (dPaperSize != null)
@@ -274,7 +277,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 
             if (dOrientation != null)
             {
-                featureGroupWithConst[Orientation] = dOrientation[formInfo.cImOrient];
+                featureGroupWithConst[Orientation] = dOrientation.TryGetValue(formInfo.cImOrient, out value) ? value : Orientation.SelectedOption.OptionName;
             }
 
             // Options are written and the group change raised only when at least one feature

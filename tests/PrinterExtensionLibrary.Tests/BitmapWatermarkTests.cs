@@ -88,6 +88,16 @@ namespace PrinterExtensionLibrary.Tests
             path.StringValue = pictures[5] + ".missing";
             Assert.Equal(Resources.IDS_WARNING_201, path.ErrorMsg);
             Assert.Equal(pictures[5], path.StringValue);
+
+            // A printer without the watermark feature takes a path with no check.
+            XNamespace psf = "http://schemas.microsoft.com/windows/2003/08/printing/printschemaframework";
+            manager = SamplePrinter.Open(x => x.Ticket.GetCapabilities().XmlNode.Root.Elements(psf + "Feature")
+                .First(e => (string)e.Attribute("name") == "ns0000:JobWatermark").Remove());
+            bitmapWatermark = new BitmapWatermark(manager.FeatureCollection, manager.PropBagHelper);
+            path = (Feature_FilePath)manager.FeatureCollection["JobChooseFilePath"];
+            path.StringValue = pictures[0];
+            Assert.Null(path.ErrorMsg);
+            Assert.Empty(path.Options);
         }
 
         [Fact]
@@ -102,6 +112,7 @@ namespace PrinterExtensionLibrary.Tests
                 bitmapWatermark.SetBitmapOptionState();
                 Assert.Equal("NO", watermark.SelectedOption.OptionName);
                 Assert.Equal(ConstType.NotSelectable, watermark.Options.Find(x => x.OptionName == "Bitmap").ConstState);
+                Assert.True(features.IsBitmapOptionGray);
             }
 
             FeatureCollection valid = Open(Stored("", 100));

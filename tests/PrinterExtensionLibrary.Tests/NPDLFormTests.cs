@@ -33,13 +33,13 @@ namespace PrinterExtensionLibrary.Tests
         }
 
         // A form file whose header is laid out as FormInfo declares it.
-        private static string FormFile(uint imagePaper, uint printPaper, uint hopper = 0x01, string id = "CALTETIX PC-FORMEX Form Object", string extension = ".fn2")
+        private static string FormFile(uint imagePaper, uint printPaper, uint hopper = 0x01, string id = "CALTETIX PC-FORMEX Form Object", string extension = ".fn2", byte imageOrientation = 0x4C)
         {
             FormInfo info = new FormInfo()
             {
                 cID = Text(id + "\r\n", 64), cComment = Text("Invoice", 32), RFU1 = Text("", 12), RFU2 = Text("", 3),
                 dwFCVer1 = 0x00010002, dwFCVer2 = 0x00030000, dwPrinterType = 0x01, dwFormatVer = 0x00010005,
-                dwHopper = hopper, dwImPaperSize = imagePaper, dwRePaperSize = printPaper, cImOrient = 0x4C, cReOrient = 0x50
+                dwHopper = hopper, dwImPaperSize = imagePaper, dwRePaperSize = printPaper, cImOrient = imageOrientation, cReOrient = 0x50
             };
             byte[] header = new byte[Marshal.SizeOf(typeof(FormInfo))];
             GCHandle handle = GCHandle.Alloc(header, GCHandleType.Pinned);
@@ -89,6 +89,15 @@ namespace PrinterExtensionLibrary.Tests
             Assert.All(Rows(), x => Assert.Equal("", x));
             features["PageNPDLForm"].SetOption("ON");
             Assert.Equal("Invoice", Rows()[1]);
+
+            // A tray or orientation that the tables do not know leaves that feature as it is.
+            features["DocumentInputBin"].SetOption("Tray2");
+            features["PageOrientation"].SetOption("Portrait");
+            path.StringValue = FormFile(A3, A4, 0x02, imageOrientation: 0x41);
+            Assert.Null(path.ErrorMsg);
+            Assert.Equal("ISOA3", Choice("PageMediaSize"));
+            Assert.Equal("Tray2", Choice("DocumentInputBin"));
+            Assert.Equal("Portrait", Choice("PageOrientation"));
         }
 
         [Fact]

@@ -92,12 +92,12 @@ namespace PrinterExtensionLibrary.AdditionalHelper
             OutputPaperSize = features["JobOutputPaperSize"] as Feature_PickOne;
             Nprinttype = features["JobNPrintType"] as NPrint_Feature;
             PageInputBin = features["DocumentInputBin"] as Feature_PickOne;
-            PageMediaSize.PropertyChanged += PropertyChangedandler;
-            NprintNum_1.PropertyChanged += PropertyChangedandler;
-            NprintNum_2.PropertyChanged += PropertyChangedandler;
+            PageMediaSize.PropertyChanged += PropertyChangedHandler;
+            NprintNum_1.PropertyChanged += PropertyChangedHandler;
+            NprintNum_2.PropertyChanged += PropertyChangedHandler;
         }
 
-        private void PropertyChangedandler(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        private void PropertyChangedHandler(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             if (SelectedOptionChanged(e.PropertyName))
             {
@@ -328,10 +328,10 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         //Num1が変わっていた場合
        else if (Num1Bak != NprintNum_1.SelectedOption.OptionName)
         {
-            string seconOptname = NprintNum_2.SelectedOption.OptionName;
+            string secondOptname = NprintNum_2.SelectedOption.OptionName;
             foreach (Option_PickOne option in NprintNum_2.options)
             {
-                if (option.OptionName != seconOptname)
+                if (option.OptionName != secondOptname)
                 {
                     if (CheckNPrintPossibility(PageMediaSize.SelectedOption.OptionName, PapersizeWidth, PapersizeHeight, NprintNum_1.SelectedOption.OptionName, option.OptionName))
                     {
@@ -653,8 +653,8 @@ public class AnnotationHeaderFooterAE
         public static Feature_PickOne jobAnnotationTime { get; set; }
         public static string headfootlimit_set { get; set; }
         public static bool isFromApp;
-        public static bool fla;
-        public static string isadminname;
+        public static bool isAdmin;
+        public static string userName;
         private bool RegisterFeature(FeatureCollection features, PropertyBagHelper propertyBagHelper)
         {
             jobAnnotationFontColor = features["JobAnnotationFontColor"] as Feature_PickOne;
@@ -679,7 +679,7 @@ public class AnnotationHeaderFooterAE
         /// コンストラクタ　ヘッダフッターのFeatureを登録し制限を適用する
         /// </summary>
         /// <param name="features">for pt</param>
-        public AnnotationHeaderFooter(FeatureCollection features,PropertyBagHelper propertyBagHelper,bool isAppOpen,bool fl,string username)
+        public AnnotationHeaderFooter(FeatureCollection features,PropertyBagHelper propertyBagHelper,bool isAppOpen,bool isAdministrators,string username)
         {
             if (features == null || propertyBagHelper == null)
                 return;
@@ -689,8 +689,8 @@ public class AnnotationHeaderFooterAE
             isFromApp = isAppOpen;
             // These statics are set only after the features register, so a failed construction
             // keeps the previous values.
-            fla = fl;
-            isadminname = username;
+            isAdmin = isAdministrators;
+            userName = username;
             HeaderFooterSetting();
         }
         
@@ -703,8 +703,8 @@ public class AnnotationHeaderFooterAE
             if (headfootlimit_set == "ON")
             {
                 // Opened from an application, the limit always applies. Otherwise it applies only
-                // when fla is false and the user name is not exactly "Administrator".
-                if (isFromApp || (!isFromApp && !fla && isadminname != "Administrator"))
+                // when isAdmin is false and the user name is not exactly "Administrator".
+                if (isFromApp || (!isFromApp && !isAdmin && userName != "Administrator"))
                 {
                     jobAnnotationFontColor.ConstState = ConstType.NotSelectable;
                     jobAnnotationFontSize.ConstState = ConstType.NotSelectable;

@@ -15,7 +15,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         /// <summary>
         /// The ParameterDef element for this feature, read by GetPropertyFromParameterDefinition.
         /// </summary>
-        private XElement                _pcFeatrureElement;
+        private XElement                _pcFeatureElement;
 
         //
         // Constructor
@@ -54,7 +54,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 
                     //
                     // for Multiple
-                    this._pcFeatrureElement = capabilitiesRootXElement.Elements(psf + "ParameterDef").
+                    this._pcFeatureElement = capabilitiesRootXElement.Elements(psf + "ParameterDef").
                             First(x => x.Attribute("name").Value == ((isOEMFeature ? "ns0000:" : "psk:") + this._paramDef.Name));
                     this.Multiple = Convert.ToDecimal(GetPropertyFromParameterDefinition("Multiple"));
                 }
@@ -144,7 +144,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 
             try
             {
-                String value =  _pcFeatrureElement.Elements(psf + "Property").
+                String value =  _pcFeatureElement.Elements(psf + "Property").
                                 First(x => x.Attribute("name").Value == ("psf:" + propertyName)).Element(psf + "Value").Value;
                 return value;
             }

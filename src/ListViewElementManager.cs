@@ -206,18 +206,18 @@ namespace PrinterExtensionLibrary.AdditionalHelper
                 }
                 else if (x == LISTVIEWGROUPTYPE.ACCOUNTING)
                 {
-                    bool bAppOpen = false;
+                    bool bNotAppOpen = false;
                     // Accounting is kept only in printer-extension mode when the source
                     // application is not reported open by Utilities.IsAppOpen, and only for the
                     // listed language or platforms.
                     if (printHelperManager.UIMode == PrintHelperManager.UIMODE.PRINTEREXTENSION
                         && !Utilities.IsAppOpen(printHelperManager.PrinterExtensionEventArgs.SourceApplication))
                     {
-                        bAppOpen = true;
+                        bNotAppOpen = true;
                     }
 
                     remove = ("TIFF6" != pdlname && "DMP" != platformName && "Hakugin" != platformName && "LTC" != platformName)
-                        || (!bAppOpen);
+                        || (!bNotAppOpen);
                 }
 
                 if (remove)

@@ -81,21 +81,6 @@ namespace PrinterExtensionLibrary.AdditionalHelper
             // Runs after the mode display so that marking the group Invalid in the app wins over
             // the None state the mode step may set.
             SetAccountGroupDisplay();
-
-            foreach (var accountingSystemControl in new[] { Tuple.Create<object>(AccountIDSelection) })
-            {
-                if (accountingSystemControl != null)
-                {
-                    var feature = accountingSystemControl.Item1 as Feature;
-                    if (feature != null)
-                    {
-                        feature.PropertyChanged += (sender, e) =>
-                        {
-                            //none
-                        };
-                    }
-                }
-            }
         }
 
         /// <summary>

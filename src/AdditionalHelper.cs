@@ -446,8 +446,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
                 }
             }
 
-            int s = sw;
-            switch (s)
+            switch (sw)
             {
                 case 1:
                 case 5: IntegerWidth = Iwidth; FractionWidth = string.Format("{0}/6", sw); break;
@@ -484,7 +483,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
                 FractionHeight = "1/2";
             }
             //UIに表示する文章の作成
-            InfoMode = string.Format("{0}", Microsoft.Samples.Printing.PrinterExtension.Properties.Resources.IDS_WARNING_215);
+            InfoMode = Microsoft.Samples.Printing.PrinterExtension.Properties.Resources.IDS_WARNING_215;
             // The resource string is used as the format, with placeholders 0 to 3 for whole width,
             // width fraction, whole height and height fraction.
             Info = string.Format(InfoMode, IntegerWidth, FractionWidth, IntegerHeight, FractionHeight);

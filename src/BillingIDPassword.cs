@@ -73,22 +73,6 @@ using System.ComponentModel;
             {
                 return;
             }
-
-            Tuple<object>[] tuples = 
-            {
-                new Tuple<object>(BillingID_Admin),
-                new Tuple<object>(BillingID_User),
-            };
-
-            foreach (var tuple in tuples)
-            {
-                var feature = tuple.Item1 as Feature;
-                // Attaches an empty handler, so a change to either billing ID runs nothing more
-                // than the handlers hooked in RegisterFeature.
-                feature.PropertyChanged += (sender, e) =>
-                {
-                };
-            }
         }
 
         private bool SelectedOptionChanged(string propertyName)

@@ -266,7 +266,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 			}
 			try
 			{
-				XElement root = XElement.Parse(bitmapValue);
+				XElement.Parse(bitmapValue);
 			}
 			catch
 			{

@@ -144,9 +144,8 @@ namespace PrinterExtensionLibrary.AdditionalHelper
 
             try
             {
-                String value =  _pcFeatureElement.Elements(psf + "Property").
+                return _pcFeatureElement.Elements(psf + "Property").
                                 First(x => x.Attribute("name").Value == ("psf:" + propertyName)).Element(psf + "Value").Value;
-                return value;
             }
             catch (Exception)
             {

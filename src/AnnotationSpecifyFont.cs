@@ -122,11 +122,11 @@ namespace PrinterExtensionLibrary.AdditionalHelper
             // stored value resets all five settings.
             if (annotationSpecifyFont == null) { SetAnnotationFontPanelValue(defaultAnnotation); return; }
 
-            XElement annotationSpecifyFontProperyBag = null;
-            try { annotationSpecifyFontProperyBag = XElement.Parse(annotationSpecifyFont); }
+            XElement annotationSpecifyFontPropertyBag = null;
+            try { annotationSpecifyFontPropertyBag = XElement.Parse(annotationSpecifyFont); }
             catch { SetAnnotationFontPanelValue(defaultAnnotation); return; }//default
 
-            var propertybag = (from x in annotationSpecifyFontProperyBag.Elements()
+            var propertybag = (from x in annotationSpecifyFontPropertyBag.Elements()
                                select new AnnotationPropertybag
                                {
                                    // Element names must match the feature keys exactly; x.Value

@@ -167,7 +167,7 @@ using System.ComponentModel;
                 // The passcode is stored Base64-encoded and must be decoded before its digits are
                 // counted. For example, with a minimum of 4 and RangeMax 8, "1234" passes and
                 // "12a4" fails.
-                if (!isValidatin(Utilities.Base64Decode(solution_Feature.StringValue), minDigitPasscode, (uint)solution_Feature.RangeMax))
+                if (!isValidation(Utilities.Base64Decode(solution_Feature.StringValue), minDigitPasscode, (uint)solution_Feature.RangeMax))
                 {
                     solution_Feature.ErrorMsg = string.Format(Resources.IDS_WARNING_55, solution_Feature.DisplayName, minDigitPasscode, solution_Feature.RangeMax);
                 }
@@ -186,7 +186,7 @@ using System.ComponentModel;
         /// Accepts only ASCII digits and a length from rangeMin to rangeMax inclusive. An empty
         /// string passes only when rangeMin is 0.
         /// </summary>
-        private static bool isValidatin(string value, uint rangeMin, uint rangeMax)
+        private static bool isValidation(string value, uint rangeMin, uint rangeMax)
         {
             uint count = 0;
 

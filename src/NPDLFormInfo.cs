@@ -99,7 +99,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
             ApplyChangeFeatureGroup += features.ApplyFeatureGroupSettingChange;
         }
 
-        private static event ApplyFeatureGroupCosntHandler ApplyChangeFeatureGroup;
+        private static event ApplyFeatureGroupConstHandler ApplyChangeFeatureGroup;
         public static event ApplyCheckIsFileExistHandler ApplyCheckIsFileExist;
         public static event ApplyGetFormInfoHandler ApplyGetFormInfo;
         public static event ApplyGetPaperCompatibleHandler ApplyGetPaperCompatible;

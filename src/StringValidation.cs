@@ -43,7 +43,7 @@ using System.Text.RegularExpressions;
         /// The base class ignores the range and name arguments and uses its own RangeMin and
         /// RangeMax. Subclasses override this to use the arguments instead.
         /// </summary>
-        public virtual string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max)
+        public virtual string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max)
         {
             if (!ValidationValue(value))
             {
@@ -53,7 +53,7 @@ using System.Text.RegularExpressions;
             return null;
         }
 
-        public virtual string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max, int unitType, int rangeType, int setType)
+        public virtual string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max, int unitType, int rangeType, int setType)
         {
             if (!ValidationValue(value))
             {
@@ -106,7 +106,7 @@ using System.Text.RegularExpressions;
 
         }
 
-        protected int GetMatchsCount(string value, string Expression)
+        protected int GetMatchesCount(string value, string Expression)
         {
             Regex regex = new Regex(Expression);
             return regex.Matches(value).Count;
@@ -286,7 +286,7 @@ using System.Text.RegularExpressions;
             string commaConstrain = @",\d";
             // Twenty or more ",digit" pairs mean at least 21 numbers; that case gets the count
             // message, not the format message.
-            if (GetMatchsCount(value, commaConstrain) < 20)
+            if (GetMatchesCount(value, commaConstrain) < 20)
             {
                 if (!IsMatchExpression(value, expression))
                 {
@@ -311,20 +311,20 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max, int unitType, int rangeType, int setType)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max, int unitType, int rangeType, int setType)
         {
             string tmpString = Utilities.Base64Decode(value);
 
             // An empty ID passes if UnitsConvert accepts it, but an ID made only of spaces is
             // always rejected.
-            if (UnitsConvert.isValidatin(tmpString, min, max, unitType, rangeType, setType) && ((tmpString == "") || !(tmpString.All(x => ' ' == x))))
+            if (UnitsConvert.isValidation(tmpString, min, max, unitType, rangeType, setType) && ((tmpString == "") || !(tmpString.All(x => ' ' == x))))
             {
                 return null;
             }
             else
             {
-                string waringKey = "IDS_WARNING_" + waringID.ToString();
-                return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, min, max);
+                string warningKey = "IDS_WARNING_" + warningID.ToString();
+                return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, min, max);
             }
         }
     }
@@ -337,12 +337,12 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max)
         {
-            if (!isValidatin(value, max))
+            if (!isValidation(value, max))
             {
-                string waringKey = "IDS_WARNING_" + waringID.ToString();
-                return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, min, max);
+                string warningKey = "IDS_WARNING_" + warningID.ToString();
+                return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, min, max);
             }
             else
             {
@@ -350,7 +350,7 @@ using System.Text.RegularExpressions;
             }
         }
 
-        private bool isValidatin(string value, uint rangeMax)
+        private bool isValidation(string value, uint rangeMax)
         {
             uint count = 0;
 
@@ -384,12 +384,12 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max)
         {
-            if (!isValidatin(value, max))
+            if (!isValidation(value, max))
             {
-                string waringKey = "IDS_WARNING_" + waringID.ToString();
-                return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, min, max);
+                string warningKey = "IDS_WARNING_" + warningID.ToString();
+                return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, min, max);
             }
             else
             {
@@ -397,7 +397,7 @@ using System.Text.RegularExpressions;
             }
         }
 
-        private bool isValidatin(string value, uint rangeMax)
+        private bool isValidation(string value, uint rangeMax)
         {
             uint count = 0;
 
@@ -430,13 +430,13 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max)
         {
-            if (!isValidatin(value, max))
+            if (!isValidation(value, max))
             {
-                string waringKey = "IDS_WARNING_" + waringID.ToString();
+                string warningKey = "IDS_WARNING_" + warningID.ToString();
                 // The minimum shown is always 1, whatever min is passed in.
-                return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, 1, max);
+                return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, 1, max);
             }
             else
             {
@@ -444,7 +444,7 @@ using System.Text.RegularExpressions;
             }
         }
 
-        private bool isValidatin(string value, uint rangeMax)
+        private bool isValidation(string value, uint rangeMax)
         {
             uint count = 0;
 
@@ -476,12 +476,12 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max)
         {
-            if (!isValidatin(value, min, max))
+            if (!isValidation(value, min, max))
             {
-                string waringKey = "IDS_WARNING_" + waringID.ToString();
-                return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, min, max);
+                string warningKey = "IDS_WARNING_" + warningID.ToString();
+                return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, min, max);
             }
             else
             {
@@ -489,7 +489,7 @@ using System.Text.RegularExpressions;
             }
         }
 
-        private bool isValidatin(string value, uint rangeMin, uint rangeMax)
+        private bool isValidation(string value, uint rangeMin, uint rangeMax)
         {
             uint count = 0;
 
@@ -523,7 +523,7 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max, int unitType, int rangeType, int setType)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max, int unitType, int rangeType, int setType)
         {
             string tmpString = Utilities.Base64Decode(value);
 
@@ -534,14 +534,14 @@ using System.Text.RegularExpressions;
             }
             else
             {
-                if (UnitsConvert.isValidatin(tmpString, min, max, unitType, rangeType, setType) && !(tmpString.All(x => ' ' == x)))
+                if (UnitsConvert.isValidation(tmpString, min, max, unitType, rangeType, setType) && !(tmpString.All(x => ' ' == x)))
                 {
                     return null;
                 }
                 else
                 {
-                    string waringKey = "IDS_WARNING_" + waringID.ToString();
-                    return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, min, max);
+                    string warningKey = "IDS_WARNING_" + warningID.ToString();
+                    return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, min, max);
                 }
             }
         }
@@ -555,15 +555,15 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max)
         {
             // The caller's min is replaced by the queue's minimum passcode length, so the message
             // shows that value.
             min = BillingIDPassword.GetMinDigitPasscode();
-            if (!isValidatin(value, min, max))
+            if (!isValidation(value, min, max))
             {
-               string waringKey = "IDS_WARNING_" + waringID.ToString();
-               return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, min, max);
+               string warningKey = "IDS_WARNING_" + warningID.ToString();
+               return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, min, max);
             }
             else
             {
@@ -571,7 +571,7 @@ using System.Text.RegularExpressions;
             }
         }
 
-        private bool isValidatin(string value, uint rangeMin, uint rangeMax)
+        private bool isValidation(string value, uint rangeMin, uint rangeMax)
         {
             uint count = 0;
 
@@ -603,7 +603,7 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max, int unitType, int rangeType, int setType)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max, int unitType, int rangeType, int setType)
         {
             if (!SecurePrint.NeedSecurePrintUserID())
             {
@@ -612,10 +612,10 @@ using System.Text.RegularExpressions;
 
             string tmpString = Utilities.Base64Decode(value);
 
-            if (!UnitsConvert.isValidatin(tmpString, min, max, unitType, rangeType, setType))
+            if (!UnitsConvert.isValidation(tmpString, min, max, unitType, rangeType, setType))
             {
-                string waringKey = "IDS_WARNING_" + waringID.ToString();
-                return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, min, max);
+                string warningKey = "IDS_WARNING_" + warningID.ToString();
+                return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, min, max);
             }
             else
             {
@@ -671,7 +671,7 @@ using System.Text.RegularExpressions;
         {
         }
 
-        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int waringID, uint min, uint max, int unitType, int rangeType, int setType)
+        public override string ValidateValueAndMakeRangeErrorMsg(string value, string featureName, int warningID, uint min, uint max, int unitType, int rangeType, int setType)
         {
             if (!SecurePrint.NeedRetrieveDocName())
             {
@@ -680,10 +680,10 @@ using System.Text.RegularExpressions;
 
             string tmpString = Utilities.Base64Decode(value);
 
-            if (!UnitsConvert.isValidatin(tmpString, min, max, unitType, rangeType, setType))
+            if (!UnitsConvert.isValidation(tmpString, min, max, unitType, rangeType, setType))
             {
-                string waringKey = "IDS_WARNING_" + waringID.ToString();
-                return string.Format(Resources.ResourceManager.GetString(waringKey), featureName, min, max);
+                string warningKey = "IDS_WARNING_" + warningID.ToString();
+                return string.Format(Resources.ResourceManager.GetString(warningKey), featureName, min, max);
             }
             else
             {

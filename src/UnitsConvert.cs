@@ -19,7 +19,7 @@ namespace PrinterExtensionLibrary.AdditionalHelper
         /// True when the length, counted per StringCodeUnitType in the StringCodeSetType encoding,
         /// lies from min to max and each character lies within StringCodeRangeType.
         /// </summary>
-        public static bool isValidatin(string value, uint min, uint max, int unitType, int rangeType, int setType)
+        public static bool isValidation(string value, uint min, uint max, int unitType, int rangeType, int setType)
         {
             if ((StringCodeRangeType)rangeType == StringCodeRangeType.Ascii && value.Any(x => x > 0x7F))
             {

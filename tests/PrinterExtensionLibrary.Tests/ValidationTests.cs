@@ -54,15 +54,15 @@ namespace PrinterExtensionLibrary.Tests
             int bytes = (int)StringCodeUnitType.Byte, characters = (int)StringCodeUnitType.Character;
             int unlimited = (int)StringCodeRangeType.Unlimit;
 
-            Assert.True(UnitsConvert.isValidatin("日本", 2, 2, characters, unlimited, utf8));
-            Assert.False(UnitsConvert.isValidatin("日本", 0, 5, bytes, unlimited, utf8));
-            Assert.True(UnitsConvert.isValidatin("日本", 6, 6, bytes, unlimited, utf8));
-            Assert.True(UnitsConvert.isValidatin("abc", 3, 3, bytes, unlimited, withUtf8));
-            Assert.True(UnitsConvert.isValidatin("日本", 10, 10, bytes, unlimited, withUtf8));
+            Assert.True(UnitsConvert.isValidation("日本", 2, 2, characters, unlimited, utf8));
+            Assert.False(UnitsConvert.isValidation("日本", 0, 5, bytes, unlimited, utf8));
+            Assert.True(UnitsConvert.isValidation("日本", 6, 6, bytes, unlimited, utf8));
+            Assert.True(UnitsConvert.isValidation("abc", 3, 3, bytes, unlimited, withUtf8));
+            Assert.True(UnitsConvert.isValidation("日本", 10, 10, bytes, unlimited, withUtf8));
 
-            Assert.False(UnitsConvert.isValidatin("café", 0, 10, characters, (int)StringCodeRangeType.Ascii, utf8));
-            Assert.True(UnitsConvert.isValidatin("日本", 0, 10, characters, (int)StringCodeRangeType.Sjis, utf8));
-            Assert.False(UnitsConvert.isValidatin("한국", 0, 10, characters, (int)StringCodeRangeType.Sjis, utf8));
+            Assert.False(UnitsConvert.isValidation("café", 0, 10, characters, (int)StringCodeRangeType.Ascii, utf8));
+            Assert.True(UnitsConvert.isValidation("日本", 0, 10, characters, (int)StringCodeRangeType.Sjis, utf8));
+            Assert.False(UnitsConvert.isValidation("한국", 0, 10, characters, (int)StringCodeRangeType.Sjis, utf8));
         }
 
         [Fact]
